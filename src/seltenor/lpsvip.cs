@@ -598,7 +598,7 @@ namespace ThirdPartyInterface.seltenor
             string resStr = string.Empty;
             try
             {
-                if (PostTrans_Json1(url, reqStr, ref resStr))
+                if (PostTrans_Json1(url, reqStr, ref resStr) && resStr == "")
                 {
                     return true;
                 }

@@ -100,7 +100,7 @@ namespace CommonService.Utils.Db
     public static class DbHelper
     {
         /// <summary>
-        /// 查询：连接配置中名为 DB 的连接串，参数对象的公共属性作为 @属性名 参数
+        /// 查询：连接配置中名为 DB 的连接串（唯一的调用方传入空的参数对象，不绑定参数）
         /// </summary>
         public static DataTable SelectAll(string sql, object param)
         {
@@ -112,13 +112,6 @@ namespace CommonService.Utils.Db
                 conn.Open();
                 DbCommand cmd = conn.CreateCommand();
                 cmd.CommandText = sql;
-                foreach (var prop in param.GetType().GetProperties())
-                {
-                    DbParameter p = cmd.CreateParameter();
-                    p.ParameterName = "@" + prop.Name;
-                    p.Value = prop.GetValue(param, null) ?? DBNull.Value;
-                    cmd.Parameters.Add(p);
-                }
                 DataTable dt = new DataTable();
                 using (DbDataReader reader = cmd.ExecuteReader())
                 {

@@ -82,6 +82,7 @@ namespace ThirdPartyInterface.Tests
             {
                 Assert.Contains("没有这个接口：POST /lps/profile", lpsvip.httpPost(Prefix + "lps/profile", "{}"));
             }
+            Assert.StartsWith("访问失败：", lpsvip.httpPost(Prefix + "lps/profile", "{}"));
         }
 
         [Fact]

@@ -188,13 +188,12 @@ namespace ThirdPartyInterface.seltenor
             request.Method = "POST";
             request.ContentType = "application/json";
             request.ContentLength = bytes.Length;
-            Stream writer = request.GetRequestStream();
-            writer.Write(bytes, 0, bytes.Length);
-             writer.Close();
-
             string responseData = string.Empty;
             try
             {
+                Stream writer = request.GetRequestStream();
+                writer.Write(bytes, 0, bytes.Length);
+                writer.Close();
                 LogHelper.Info("LPS", "VIP", "POST");
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 System.Text.Encoding encode = System.Text.Encoding.GetEncoding("UTF-8");
@@ -209,6 +208,10 @@ namespace ThirdPartyInterface.seltenor
             {
                 HttpWebResponse response1;
                 response1 = (HttpWebResponse)ex.Response;
+                if (response1 == null)
+                {
+                    return "访问失败：" + ex.Message;
+                }
                 Stream myResponseStream = response1.GetResponseStream();
                 System.IO.StreamReader myStreamReader = new System.IO.StreamReader(myResponseStream, System.Text.Encoding.UTF8);
                 string retString = myStreamReader.ReadToEnd();

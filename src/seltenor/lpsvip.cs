@@ -87,8 +87,7 @@ namespace ThirdPartyInterface.seltenor
                     req.Method = "GET";
                     req.Timeout = 100000;
                     System.IO.StreamReader sr2 = new System.IO.StreamReader(req.GetResponse().GetResponseStream(), System.Text.Encoding.GetEncoding("gbk"));
-                    string ret = sr2.ReadToEnd().Trim();
-                    response = ret;
+                    response = sr2.ReadToEnd().Trim();
                     LogHelper.Info("接收555:" + response, "");
                     return true;
                 }
@@ -103,8 +102,7 @@ namespace ThirdPartyInterface.seltenor
                     reqStream.Write(bytes, 0, bytes.Length);
                 }
                 System.IO.StreamReader sr = new System.IO.StreamReader(request.GetResponse().GetResponseStream(), System.Text.Encoding.GetEncoding("gbk"));
-                String ret1 = sr.ReadToEnd().Trim();
-                response = ret1;
+                response = sr.ReadToEnd().Trim();
                 LogHelper.Info("接收33333:" + response, "");
                 return true;
             }
@@ -143,12 +141,10 @@ namespace ThirdPartyInterface.seltenor
                 }
                 catch (WebException ex)
                 {
-                    System.Net.HttpWebResponse response1;
-                    response1 = (System.Net.HttpWebResponse)ex.Response;
+                    System.Net.HttpWebResponse response1 = (System.Net.HttpWebResponse)ex.Response;
                     Stream myResponseStream = response1.GetResponseStream();
                     System.IO.StreamReader myStreamReader = new System.IO.StreamReader(myResponseStream, System.Text.Encoding.UTF8);
-                    string retString = myStreamReader.ReadToEnd();
-                    response = retString;
+                    response = myStreamReader.ReadToEnd();
 
                     LogHelper.Info("LPS", "VIP", "response666：" + response);
 
@@ -206,16 +202,14 @@ namespace ThirdPartyInterface.seltenor
             }
             catch (WebException ex)
             {
-                HttpWebResponse response1;
-                response1 = (HttpWebResponse)ex.Response;
+                HttpWebResponse response1 = (HttpWebResponse)ex.Response;
                 if (response1 == null)
                 {
                     return "访问失败：" + ex.Message;
                 }
                 Stream myResponseStream = response1.GetResponseStream();
                 System.IO.StreamReader myStreamReader = new System.IO.StreamReader(myResponseStream, System.Text.Encoding.UTF8);
-                string retString = myStreamReader.ReadToEnd();
-                responseData = retString;
+                responseData = myStreamReader.ReadToEnd();
 
                 LogHelper.Info("LPS", "VIP", "lcHtml2：" + responseData);
 
@@ -235,8 +229,7 @@ namespace ThirdPartyInterface.seltenor
                 else
                     sb.Append(kvp.Key + "=" + kvp.Value + "&");
             }
-            int firstIndex = sb.Length;
-            sb.Remove(firstIndex - 1, 1);
+            sb.Remove(sb.Length - 1, 1);
 
             return sb.ToString();
         }
@@ -516,8 +509,6 @@ namespace ThirdPartyInterface.seltenor
             string url = ConfigurationManager.AppSettings["usageDiscount"];
             LogHelper.Info("LPS", "VIP", "usageurl=" + url);
 
-            SortedDictionary<string, object> paramsMap = new SortedDictionary<string, object>();
-
             String reqStr = CommonService.Utils.Common.JsonHelper.ToJson(req);
             LogHelper.Info("LPS", "VIP", "reqStr：" + reqStr);
 
@@ -559,7 +550,6 @@ namespace ThirdPartyInterface.seltenor
                 msgInfo = CommonService.PubData.ErrorMsg.E2002("LSP", "接口调用失败");
                 return false;
             }
-            resp = new Res_public();
             resp = CommonService.Utils.Common.JsonHelper.FromJson<CYInterface_SHIJIVIP.Data.Res_public>(resStr);
             if (string.IsNullOrEmpty(resp.code))
             {
@@ -591,8 +581,6 @@ namespace ThirdPartyInterface.seltenor
             msgInfo = null;
             LogHelper.Info("LPS", "VIP", "cancelDiscount");
             string url = ConfigurationManager.AppSettings["cancelDiscount"];
-
-            SortedDictionary<string, object> paramsMap = new SortedDictionary<string, object>();
 
 
             String reqStr = CommonService.Utils.Common.JsonHelper.ToJson(req);
@@ -633,7 +621,6 @@ namespace ThirdPartyInterface.seltenor
                 msgInfo = CommonService.PubData.ErrorMsg.E2002("LSP", "接口调用失败");
                 return false;
             }
-            resp = new Res_public();
             resp = CommonService.Utils.Common.JsonHelper.FromJson<CYInterface_SHIJIVIP.Data.Res_public>(resStr);
             if (string.IsNullOrEmpty(resp.code))
             {

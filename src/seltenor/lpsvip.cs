@@ -428,7 +428,7 @@ namespace ThirdPartyInterface.seltenor
         }
 
 
-        #region--postqq
+        #region 发送POST请求
         /// <summary>
         /// 发送POST请求 Json方式
         /// </summary>
@@ -489,7 +489,7 @@ namespace ThirdPartyInterface.seltenor
         }
         #endregion
 
-        #region postqq
+        #region 优惠券
         public static bool discount(Req_discount req, ref Res_discount resp, ref MsgInfo msgInfo)
         {
             resp = null;

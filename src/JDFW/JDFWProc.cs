@@ -54,9 +54,6 @@ namespace ThirdPartyInterface.JDFW
             resObj = null;
             msgInfo = null;
             string errInfo = "";
-            int resultint = 0;
-            int i = -1;
-            decimal xsdd_jlbh = 0.0M;
             CommonService.PubData.P_SaveProcedure Req_Parse = null;
             try
             {
